@@ -1,5 +1,3 @@
-using Infragistics.Component;
-using Infragistics.Portable.DataVisualization;
 using System.Runtime.CompilerServices;
 
 namespace Infragistics

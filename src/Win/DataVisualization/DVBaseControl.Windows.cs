@@ -3,12 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.ComponentModel;
-using Infragistics.Portable.DataVisualization;
-using Infragistics.Portable.DataVisualization.Brushes;
-using Infragistics.Portable.DataVisualization.Shapes;
-using Infragistics.Portable.DataVisualization.Sholin;
-using Infragistics.Portable.DataVisualization.Services;
-using Infragistics.Portable.Shared;
 
 namespace Infragistics.Win.DataVisualization
 {

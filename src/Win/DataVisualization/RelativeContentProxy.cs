@@ -1,12 +1,6 @@
-using Infragistics.Portable.DataVisualization;
-using Infragistics.Component;
-using Infragistics.Portable.Shared;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Infragistics.Portable.Shapes;
-using Infragistics.Portable.DataVisualization.Brushes;
-using Infragistics.Portable.DataVisualization.Shapes;
 
 namespace Infragistics.Win.DataVisualization
 {

@@ -1,11 +1,5 @@
-using Infragistics.Portable.DataVisualization;
-using Infragistics.Component;
-using Infragistics.Portable.Shared;
 using System.Drawing;
 using System.Windows.Forms;
-using Infragistics.Portable.Shapes;
-using Infragistics.Portable.DataVisualization.Brushes;
-using Infragistics.Portable.DataVisualization.Shapes;
 using Infragistics;
 
 namespace Infragistics.Win.DataVisualization

@@ -1,10 +1,4 @@
-using Infragistics.Portable.DataVisualization;
-using Infragistics.Component;
-using Infragistics.Portable.Shared;
 using System.Windows.Forms;
-using Infragistics.Portable.Shapes;
-using Infragistics.Portable.DataVisualization.Brushes;
-using Infragistics.Portable.DataVisualization.Shapes;
 
 namespace Infragistics.Win.DataVisualization
 {
