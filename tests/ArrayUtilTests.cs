@@ -18,7 +18,7 @@ namespace Infragistics.Tests
             Assert.Equal(1, list.InsertionIndex(3));
             Assert.Equal(0, new List<int>().InsertionIndex(7));
             Assert.Equal(2, list.InsertionIndex((value, item) => value.CompareTo(item), 4));
-            Assert.Equal(3, list.InsertionIndex((value, item) => value.CompareTo(item), 9));
+            Assert.Equal(1, list.InsertionIndex((value, item) => value.CompareTo(item), 3));
             Assert.Equal(0, new List<int>().InsertionIndex((value, item) => value.CompareTo(item), 7));
         }
 
