@@ -151,6 +151,12 @@ namespace Infragistics.Tests
             Assert.Equal(60, ((Bitmap)context.Bitmap).Width);
             Fill(context, Red, 50, 40, 5);
             Assert.Equal(new[] { 255, 0, 0, 255 }, context.GetPixelAt(52, 42));
+
+            var parent = new System.Windows.Forms.Panel();
+            parent.Controls.Add(control);
+            control.Dispose();
+            Assert.True(control.IsDisposed);
+            Assert.Empty(parent.Controls);
         }
     }
 }

@@ -112,9 +112,9 @@ namespace Infragistics.Win.DataVisualization
         /// <param name="disposing">True when called from Dispose</param>
         protected override void Dispose(bool disposing)
         {
-            // The base Dispose is never called here, so Control's own cleanup does not run from
-            // this override; Teardown runs for both disposing and finalizer calls.
+            // Teardown runs for both disposing and finalizer calls, then Control's own cleanup.
             Teardown();
+            base.Dispose(disposing);
         }
 
 
