@@ -5,7 +5,7 @@ namespace Infragistics
 		/// <summary>
 		/// Returns the content to keep; whatever it returns replaces CurrentContent.
 		/// </summary>
-		protected abstract object UpdateContentCore(object currenData, object currentContent, CustomContentUpdateInfo updateInfo);
+		protected abstract object UpdateContentCore(object currentData, object currentContent, CustomContentUpdateInfo updateInfo);
 
         public CustomContent()
         {

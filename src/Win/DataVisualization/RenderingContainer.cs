@@ -32,7 +32,7 @@ namespace Infragistics.Win.DataVisualization
             RenderingControl.ChangeSize(newWidth, newHeight);
         }
 
-        protected override object UpdateContentCore(object currenData, object currentContent, CustomContentUpdateInfo updateInfo)
+        protected override object UpdateContentCore(object currentData, object currentContent, CustomContentUpdateInfo updateInfo)
         {
             // Ignores the data and update info and always returns the same control, so the content
             // is never replaced.
