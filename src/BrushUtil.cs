@@ -110,8 +110,7 @@ namespace Infragistics
 
         private static Brush SolidSolid(Brush min, double p, Brush max, InterpolationMode interpolationMode)
         {
-            Brush solidBrush = new Brush() { Color = ColorUtil.GetInterpolation(min.Color, p, max.Color, interpolationMode) };
-            return solidBrush;
+            return new Brush() { Color = ColorUtil.GetInterpolation(min.Color, p, max.Color, interpolationMode) };
         }
 
         /// <summary>

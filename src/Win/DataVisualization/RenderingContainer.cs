@@ -69,12 +69,10 @@ namespace Infragistics.Win.DataVisualization
 
         public override Infragistics.Portable.Size GetDesiredSize()
         {
-            var dim = RenderingControl.ClientSize;
-
             // Reports the current client size, so the desired size follows the last ChangeSize
             // rather than content measurement.
             return 
-                new Portable.Size(dim.Width, RenderingControl.ClientSize.Height);
+                new Portable.Size(RenderingControl.ClientSize.Width, RenderingControl.ClientSize.Height);
         }
     }
 }
